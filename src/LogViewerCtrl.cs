@@ -211,7 +211,15 @@ namespace LogViewer
         {
             // The sort type is set before loading so the groups arrive already sorted.
             _logContainer.SortType = (LogSortType)this.cbSortType.SelectedIndex;
-            _logContainer.LoadLogFileAsync(fileName);
+            try
+            {
+                _logContainer.LoadLogFileAsync(fileName);
+            }
+            catch (Exception ex)
+            {
+                // 文件为空、不是日志文件或无法打开时，提示原因
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void ResetPageLables()
