@@ -90,6 +90,7 @@ namespace LogViewer
         {
             this.CurrentPage = 1;
             this.HasNextPage = false;
+            _logsInPreviosPageList.Clear();
             if (_reader != null)
             {
                 _reader.Dispose();
@@ -332,6 +333,10 @@ namespace LogViewer
                 }
                 catch (Exception)
                 {
+                    if (count == LogConsts.MaxReadCount)
+                    {
+                        position = _reader.Position;
+                    }
                     values = _reader.GetCSVLine();
                     continue;
                 }
@@ -366,6 +371,7 @@ namespace LogViewer
                 {
                     if (count > LogConsts.MaxReadCount + LogConsts.FLOAT_WINDOW_COUNT)
                     {
+                        this.HasNextPage = true;
                         break;
                     }
 

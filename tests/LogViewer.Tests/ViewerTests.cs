@@ -170,6 +170,19 @@ namespace LogViewer.Tests
                 Assert.Equal(3, viewer.Tree.Nodes[0].Nodes.Count);
                 Assert.False(next.Visible);
                 Assert.Equal("当前第3页", viewer.Get<Label>("lblPagePrompt").Text);
+
+                // 换一个文件后，上一个文件跨页带过去的请求 1001 不再被跳过
+                viewer.Load(LogContainerTests.WriteLog(new[] { H }.Concat(Enumerable.Repeat(lines.First().Replace(",1000,", ",2000,"), 5))
+                    .Concat(lines.Skip(3).Take(2)).ToArray()));
+                viewer.Wait(() => Viewer.Click(next));
+                Assert.Equal(new[] { "【用时：1000.00 ms】 请求ID: 1001" }, Texts(viewer.Tree.Nodes));
+
+                // 向后看的行都属于带过来的请求时，窗口之后的行仍然能翻页看到
+                LogConsts.MaxReadCount = 10000;
+                viewer.Load(LogContainerTests.WriteLog(new[] { H, lines.First().Replace("Default", "Begin") }.Concat(Enumerable.Repeat(lines.First(), 12000)).ToArray()));
+                Assert.True(next.Visible);
+                viewer.Wait(() => Viewer.Click(next));
+                Assert.Single(viewer.Tree.Nodes[0].Nodes);
             }
         }
 
