@@ -248,9 +248,9 @@ namespace LogViewer
         {
             if (this.WorkDown != null)
             {
-                // e.Result is the work name passed to RunWorkerAsync; _workStart was set when
-                // DoWork began.
-                this.WorkDown(e.Result.ToString(), _workStart);
+                // e.Result is the work name passed to RunWorkerAsync, or the error message when the
+                // work failed; _workStart was set when DoWork began.
+                this.WorkDown(e.Error != null ? e.Error.Message : e.Result.ToString(), _workStart);
             }
         }
 

@@ -139,12 +139,12 @@ namespace LogViewer
             }
             // Text matches ignore case, using the current culture's lower-casing.
             if (!string.IsNullOrEmpty(DescContains)
-                && !log.Description.ToLower().Contains(DescContains.ToLower()))
+                && (log.Description == null || !log.Description.ToLower().Contains(DescContains.ToLower())))
             {
                 return LogMatchResult.IgnoreCurrent;
             }
             if (!string.IsNullOrEmpty(ModuleNameContains)
-               && !log.ModuleName.ToLower().Contains(ModuleNameContains.ToLower()))
+               && (log.ModuleName == null || !log.ModuleName.ToLower().Contains(ModuleNameContains.ToLower())))
             {
                 return LogMatchResult.IgnoreCurrent;
             }

@@ -56,6 +56,15 @@ namespace LogViewer.Tests
             Assert.Equal("【用时：250.00 ms】 请求ID: 1001", container.Groups[0].ToString());
             Assert.Equal(2, container.VisibleGroupCount);
             Assert.Equal(3, container.VisibleLogCount);
+
+            // 读取中途关闭（读取出错），仍然报告完成
+            LogConsts.MaxReadCount = 10000;
+            container = new LogContainer();
+            var done = new ManualResetEventSlim();
+            container.WorkDown += (work, start) => done.Set();
+            container.LoadLogFileAsync(WriteLog(new[] { Header }.Concat(Enumerable.Repeat("2026-12-01 10:00:00.000,Info,A,行,1,1,Default,1,", 10000)).ToArray()));
+            container.Dispose();
+            Assert.True(done.Wait(10000));
         }
 
         /// <summary>
@@ -169,6 +178,13 @@ namespace LogViewer.Tests
             Assert.Equal(new[] { "任务" }, Visible(container));
             container.FilterGroups(new LogFilter { IgnoreConsoleBeat = false, RequestID = 3 });
             Assert.Equal(new[] { "/Common/ConsoleTestPage.aspx", "心跳子项" }, Visible(container));
+
+            // 没有日志内容和模块名称列的文件，按文字过滤时这些日志不匹配
+            container = Load(WriteLog("CreateTime,LogLevel,RequestID", "2026-12-01 10:00:00.000,Info,1"));
+            container.FilterGroups(new LogFilter { DescContains = "a" });
+            Assert.Equal(0, container.VisibleGroupCount);
+            container.FilterGroups(new LogFilter { ModuleNameContains = "a" });
+            Assert.Equal(0, container.VisibleGroupCount);
 
             // 先设定的过滤条件在下一次加载时仍然生效
             Assert.Equal(new[] { "查询用户" }, Visible(Load(path, new LogFilter { ThreadID = 2 })));
