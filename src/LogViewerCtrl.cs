@@ -193,6 +193,7 @@ namespace LogViewer
             if (gtpKey != null)
             {
                 object pathObj = gtpKey.GetValue("Root");
+                gtpKey.Close();
                 if (pathObj != null)
                 {
                     // The trailing separator is removed so the result can be joined with
