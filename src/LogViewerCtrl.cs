@@ -82,9 +82,9 @@ namespace LogViewer
         {
             Action action = () =>
                 {
-                    // A percent equal to NODE_TEXT_MAX_LEN (100) is taken as completion: the
-                    // message is cleared and the bar hidden instead of being set to 100.
-                    if (percent == NODE_TEXT_MAX_LEN) //完成
+                    // A percent of 100 is taken as completion: the message is cleared and the
+                    // bar hidden instead of being set to 100.
+                    if (percent == 100) //完成
                     {
                         this.slProgress.Text = "";
                         pbProgress.Visible = false;
@@ -258,7 +258,7 @@ namespace LogViewer
                 {
                     // The percent is index * 100 / count in integer math. For example, 7 of 20
                     // groups gives 35.
-                    this.OnProgress("", index * NODE_TEXT_MAX_LEN / _logContainer.Groups.Count);
+                    this.OnProgress("", index * 100 / _logContainer.Groups.Count);
                     // DoEvents lets the status bar repaint while the tree is being built on the UI
                     // thread.
                     System.Windows.Forms.Application.DoEvents();
@@ -296,7 +296,7 @@ namespace LogViewer
             this.slLogCount.Text = string.Format("结果中包含【{0}】个请求，【{1}】条有效日志", _logContainer.VisibleGroupCount, _logContainer.VisibleLogCount);
 
 
-            this.OnProgress("构造界面树形节点", NODE_TEXT_MAX_LEN);
+            this.OnProgress("构造界面树形节点", 100);
             this.OnNotify("构造TreeView节点" + nodeCount.ToString() + "个，用时" + (DateTime.Now - startTime).TotalMilliseconds + "ms");
 
         }
