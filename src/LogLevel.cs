@@ -1,7 +1,7 @@
 namespace LogViewer
 {
     /// <summary>
-    /// 日志级别，顺序决定大小：Error 和 Fatal 为 5 及以上，在树中显示为红色。
+    /// 日志级别，顺序决定大小：Error 及以上在树中显示为红色。
     /// </summary>
     public enum LogLevel
     {

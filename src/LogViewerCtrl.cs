@@ -321,8 +321,8 @@ namespace LogViewer
 
             logNode.Tag = log;
 
-            // A node is red when the log has an error message or its LogLevel is 5 or higher.
-            if (!string.IsNullOrEmpty(log.ErrorMsg) || (int)log.LogLevel >= 5)
+            // A node is red when the log has an error message or its LogLevel is Error or higher.
+            if (!string.IsNullOrEmpty(log.ErrorMsg) || log.LogLevel >= LogLevel.Error)
             {
                 logNode.ForeColor = Color.Red;
             }
