@@ -9,14 +9,14 @@ namespace LogViewer
     public partial class LogFilterCtrl : UserControl
     {
         public delegate void LogFilterHandler(LogFilter filter);
-        private LogFilterHandler h;
+        private LogFilterHandler _filterHandler;
         /// <summary>
-        /// 点击过滤时通知对象， h传出的filter对象不为null
+        /// 点击过滤时通知对象，传出的filter对象不为null
         /// </summary>
         public event LogFilterHandler Filter
         {
-            add { h += value; }
-            remove { h -= value; }
+            add { _filterHandler += value; }
+            remove { _filterHandler -= value; }
         }
 
         public LogFilterCtrl()
@@ -107,12 +107,12 @@ namespace LogViewer
         /// </summary>
         private void btnFilter_Click(object sender, EventArgs e)
         {
-            if (h != null)
+            if (_filterHandler != null)
             {
                 LogFilter filter = GetLogFilter();
                 if (filter != null)
                 {
-                    h(filter);
+                    _filterHandler(filter);
                 }
             }
         }
@@ -125,14 +125,14 @@ namespace LogViewer
         {
             LogFilter filter = new LogFilter();
 
-            var d = 0.0;
+            var timeUsed = 0.0;
             // Only an empty string skips parsing. A box with just spaces fails the parse and
             // blocks filtering.
             if (tbTimeUsed.Text != "")
             {
-                if (Double.TryParse(tbTimeUsed.Text, out d))
+                if (Double.TryParse(tbTimeUsed.Text, out timeUsed))
                 {
-                    filter.MinTimeUsed = d;
+                    filter.MinTimeUsed = timeUsed;
                 }
                 else
                 {
@@ -147,20 +147,20 @@ namespace LogViewer
             filter.LogLevelInfo = cbLevelInfo.Checked;
             filter.LogLevelTrace = cbLevelTrace.Checked;
             filter.LogLevelWarn = cbLevelWarn.Checked;
-            long n = 0;
-            if (tbRequestID.Text.Trim() != "" && long.TryParse(tbRequestID.Text, out n))
+            long requestID = 0;
+            if (tbRequestID.Text.Trim() != "" && long.TryParse(tbRequestID.Text, out requestID))
             {
-                filter.RequestID = n;
+                filter.RequestID = requestID;
             }
-            long v = 0;
-            if (tbUserID.Text.Trim() != "" && long.TryParse(tbUserID.Text, out v))
+            long userID = 0;
+            if (tbUserID.Text.Trim() != "" && long.TryParse(tbUserID.Text, out userID))
             {
-                filter.UserID = v;
+                filter.UserID = userID;
             }
-            int thrId = 0;
-            if (tbThreadID.Text.Trim() != "" && Int32.TryParse(tbThreadID.Text, out thrId))
+            int threadID = 0;
+            if (tbThreadID.Text.Trim() != "" && Int32.TryParse(tbThreadID.Text, out threadID))
             {
-                filter.ThreadID = thrId;
+                filter.ThreadID = threadID;
             }
 
             // Passed untrimmed, so empty text is still set here.
