@@ -51,7 +51,7 @@ namespace LogViewer
         public event ProgressHandler Progress;
 
         public delegate void WorkDoneHandler(string work, DateTime startTime);
-        public event WorkDoneHandler WorkDown;
+        public event WorkDoneHandler WorkDone;
 
         #endregion
 
@@ -98,7 +98,7 @@ namespace LogViewer
             _reader = new CSVReader(fileName);
             ParseLogColumns();
 
-            // BackgroundWorker throws if it is already running, so callers must wait for WorkDown
+            // BackgroundWorker throws if it is already running, so callers must wait for WorkDone
             // before starting another load or page turn.
             _backgroundWorker.RunWorkerAsync(LogConsts.WORK_LOADFILE);
         }
@@ -246,11 +246,11 @@ namespace LogViewer
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (this.WorkDown != null)
+            if (this.WorkDone != null)
             {
                 // e.Result is the work name passed to RunWorkerAsync, or the error message when the
                 // work failed; _workStart was set when DoWork began.
-                this.WorkDown(e.Error != null ? e.Error.Message : e.Result.ToString(), _workStart);
+                this.WorkDone(e.Error != null ? e.Error.Message : e.Result.ToString(), _workStart);
             }
         }
 

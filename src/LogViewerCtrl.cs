@@ -63,14 +63,14 @@ namespace LogViewer
             _logContainer = new LogContainer();
             _logContainer.Notify += new LogContainer.NotifyHandler(OnNotify);
             _logContainer.Progress += new LogContainer.ProgressHandler(OnProgress);
-            _logContainer.WorkDown += new LogContainer.WorkDoneHandler(_logContainer_WorkDown);
+            _logContainer.WorkDone += new LogContainer.WorkDoneHandler(_logContainer_WorkDone);
         }
 
         /// <summary>
         /// Raised by the container once an asynchronous load or page change finishes. The tree and
         /// the page labels are rebuilt here, and FileLoaded becomes true.
         /// </summary>
-        void _logContainer_WorkDown(string work, DateTime startTime)
+        void _logContainer_WorkDone(string work, DateTime startTime)
         {
             BuildTree();
             ResetPageLables();

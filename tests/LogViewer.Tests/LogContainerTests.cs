@@ -33,7 +33,7 @@ namespace LogViewer.Tests
                 container.FilterGroups(filter);
             }
             var done = new ManualResetEventSlim();
-            container.WorkDown += (work, start) => done.Set();
+            container.WorkDone += (work, start) => done.Set();
             container.LoadLogFileAsync(path);
             Assert.True(done.Wait(10000));
             return container;
@@ -61,7 +61,7 @@ namespace LogViewer.Tests
             LogConsts.MaxReadCount = 10000;
             container = new LogContainer();
             var done = new ManualResetEventSlim();
-            container.WorkDown += (work, start) => done.Set();
+            container.WorkDone += (work, start) => done.Set();
             container.LoadLogFileAsync(WriteLog(new[] { Header }.Concat(Enumerable.Repeat("2026-12-01 10:00:00.000,Info,A,行,1,1,Default,1,", 10000)).ToArray()));
             container.Dispose();
             Assert.True(done.Wait(10000));

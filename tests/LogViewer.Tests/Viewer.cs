@@ -48,14 +48,14 @@ namespace LogViewer.Tests
         }
 
         /// <summary>
-        /// 执行会启动后台工作的操作，并等到 WorkDown 之后界面已重建
+        /// 执行会启动后台工作的操作，并等到 WorkDone 之后界面已重建
         /// </summary>
         public void Wait(Action start)
         {
             bool done = false;
             LogContainer.WorkDoneHandler handler = (work, startTime) => done = true;
             var container = Get<LogContainer>("_logContainer");
-            container.WorkDown += handler;
+            container.WorkDone += handler;
             start();
             DateTime until = DateTime.Now.AddSeconds(20);
             while (!done && DateTime.Now < until)
@@ -63,7 +63,7 @@ namespace LogViewer.Tests
                 Application.DoEvents();
                 Thread.Sleep(5);
             }
-            container.WorkDown -= handler;
+            container.WorkDone -= handler;
             Assert.True(done, "后台工作没有完成");
         }
 
