@@ -70,7 +70,7 @@ namespace LogViewer
 
         public bool Visible { get; set; }
 
-        private Log _parent { get; set; }
+        private Log _parent;
         public Log Parent
         {
             get { return _parent; }

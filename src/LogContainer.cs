@@ -389,7 +389,6 @@ namespace LogViewer
                 }
 
                 values = _reader.GetCSVLine();
-                continue;
             }
 
             // Stays 0 when the file ends within the main range; the reader is then left at the

@@ -60,8 +60,7 @@ namespace LogViewer
 
         public override string ToString()
         {
-            string group = string.Format("【用时：{0:F2} ms】 {1}", TimeUsed.TotalMilliseconds, GroupCaption);
-            return group;
+            return string.Format("【用时：{0:F2} ms】 {1}", TimeUsed.TotalMilliseconds, GroupCaption);
         }
 
         public override int GetHashCode()
